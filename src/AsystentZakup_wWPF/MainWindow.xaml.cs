@@ -11,7 +11,7 @@ namespace AsystentZakupówWPF
     {
         public MainWindow()
         {
-
+            InitializeComponent();
         }
     }
 }

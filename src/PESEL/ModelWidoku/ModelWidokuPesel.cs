@@ -4,6 +4,7 @@ using System.Windows.Input;
 using PESEL.ModelPesel;
 using AsystentZakupówWPF;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace PESEL.ModelWidoku
 {
@@ -60,9 +61,8 @@ namespace PESEL.ModelWidoku
 
             decimal result;
 
-            // Parsing as decimal rejects letters, but signs, separators or surrounding spaces can
-            // still pass within the 11 characters.
-            if (!decimal.TryParse(s, out result)) return false;
+            // Parsing as decimal with no number style lets only the digits 0–9 through.
+            if (!decimal.TryParse(s, NumberStyles.None, CultureInfo.InvariantCulture, out result)) return false;
 
             return pesel.CzyPeselJestPoprawny(s);
         }
