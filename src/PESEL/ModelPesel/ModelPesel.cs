@@ -7,7 +7,7 @@ namespace PESEL.ModelPesel
         /// <summary>
         /// Digit values of the entered text, one per character, filled by WprowadzPesel.
         /// </summary>
-        public double[] test;
+        public double[] cyfry;
 
         private string _pesel;
 
@@ -115,34 +115,34 @@ namespace PESEL.ModelPesel
             switch (pesel[2])
             {
                 case '0':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(test[3]) + " " + "19" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(cyfry[3]) + " " + "19" + pesel[0] + pesel[1];
                       
                 case '1':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(test[3]) + " " + "19" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(cyfry[3]) + " " + "19" + pesel[0] + pesel[1];
                       
                 case '2':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(test[3]) + " " + "20" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(cyfry[3]) + " " + "20" + pesel[0] + pesel[1];
                       
                 case '3':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(test[3]) + " " + "20" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(cyfry[3]) + " " + "20" + pesel[0] + pesel[1];
                       
                 case '4':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(test[3]) + " " + "21" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(cyfry[3]) + " " + "21" + pesel[0] + pesel[1];
                       
                 case '5':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(test[3]) + " " + "21" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(cyfry[3]) + " " + "21" + pesel[0] + pesel[1];
                       
                 case '6':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(test[3]) + " " + "22" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(cyfry[3]) + " " + "22" + pesel[0] + pesel[1];
                       
                 case '7':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(test[3]) + " " + "22" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(cyfry[3]) + " " + "22" + pesel[0] + pesel[1];
                       
                 case '8':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(test[3]) + " " + "18" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc(cyfry[3]) + " " + "18" + pesel[0] + pesel[1];
                       
                 case '9':
-                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(test[3]) + " " + "18" + pesel[0] + pesel[1];
+                    return "" + pesel[4] + pesel[5] + " " + WykryjMiesiąc2(cyfry[3]) + " " + "18" + pesel[0] + pesel[1];
                       
                 default:
                     return "błąd!";
@@ -157,7 +157,7 @@ namespace PESEL.ModelPesel
                 return "brak informacji";
 
             // The tenth digit gives the sex: even for a woman, odd for a man.
-            if (test[9] % 2 == 0) return "kobieta";
+            if (cyfry[9] % 2 == 0) return "kobieta";
             else return "mężczyzna";
         }
 
@@ -166,24 +166,24 @@ namespace PESEL.ModelPesel
             this.pesel = pesel;
             this.dane = dane;
             double[] test2 = new double[pesel.Length];
-            this.test = test2;
+            this.cyfry = test2;
             double liczba;
 
             for (int i = 0; i < pesel.Length; i++)
             {
                 // Non-digit characters yield -1 here.
                 liczba = char.GetNumericValue(pesel, i);
-                test[i] = liczba;
+                cyfry[i] = liczba;
             }
 
             // Weights 1,3,7,9 repeat over the first ten digits.
-            double ostatniaLiczbaZWyliczenia = 1 * test[0] + 3 * test[1] + 7 * test[2] + 9 * test[3] + 1 * test[4]
-                                             + 3 * test[5] + 7 * test[6] + 9 * test[7] + 1 * test[8] + 3 * test[9];
+            double ostatniaLiczbaZWyliczenia = 1 * cyfry[0] + 3 * cyfry[1] + 7 * cyfry[2] + 9 * cyfry[3] + 1 * cyfry[4]
+                                             + 3 * cyfry[5] + 7 * cyfry[6] + 9 * cyfry[7] + 1 * cyfry[8] + 3 * cyfry[9];
             int mod = Convert.ToInt32((int)ostatniaLiczbaZWyliczenia%10);
 
             // Check digit is (10 − sum mod 10) mod 10; e.g. sum 101 gives mod 1 and an expected
             // digit of 9, while sum 100 gives 0.
-            if ((10-mod) % 10 != int.Parse(test[10].ToString())) this.dane = "niepoprawny pesel";
+            if ((10-mod) % 10 != int.Parse(cyfry[10].ToString())) this.dane = "niepoprawny pesel";
        
         }
 
