@@ -40,8 +40,7 @@ namespace PESEL.ModelPesel
 
         public bool CzyPeselJestPoprawny(string s)
         {
-            bool wynik = s.Length == 11 ? true : false;
-            return wynik;
+            return s.Length == 11;
         }
 
         public string PodajPesel()
@@ -165,25 +164,22 @@ namespace PESEL.ModelPesel
         {
             this.pesel = pesel;
             this.dane = dane;
-            double[] test2 = new double[pesel.Length];
-            this.cyfry = test2;
-            double liczba;
+            this.cyfry = new double[pesel.Length];
 
             for (int i = 0; i < pesel.Length; i++)
             {
                 // Non-digit characters yield -1 here.
-                liczba = char.GetNumericValue(pesel, i);
-                cyfry[i] = liczba;
+                cyfry[i] = char.GetNumericValue(pesel, i);
             }
 
             // Weights 1,3,7,9 repeat over the first ten digits.
             double ostatniaLiczbaZWyliczenia = 1 * cyfry[0] + 3 * cyfry[1] + 7 * cyfry[2] + 9 * cyfry[3] + 1 * cyfry[4]
                                              + 3 * cyfry[5] + 7 * cyfry[6] + 9 * cyfry[7] + 1 * cyfry[8] + 3 * cyfry[9];
-            int mod = Convert.ToInt32((int)ostatniaLiczbaZWyliczenia%10);
+            int mod = (int)ostatniaLiczbaZWyliczenia%10;
 
             // Check digit is (10 − sum mod 10) mod 10; e.g. sum 101 gives mod 1 and an expected
             // digit of 9, while sum 100 gives 0.
-            if ((10-mod) % 10 != int.Parse(cyfry[10].ToString())) this.dane = "niepoprawny pesel";
+            if ((10-mod) % 10 != (int)cyfry[10]) this.dane = "niepoprawny pesel";
        
         }
 
